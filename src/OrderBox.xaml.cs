@@ -28,7 +28,33 @@ namespace NewOrderBox
         String m_end_date;
         int m_left_day;
 
+        public OrderBox()
+        {
+            InitializeComponent();
+        }
 
+        /// <summary>
+        /// Subscribes the order's contract, then its underlying when it has one.
+        /// </summary>
+        public void SubSymbol()
+        {
+            aa();
+            if (!String.IsNullOrEmpty(symbol_underlying))
+                ab();
+        }
+
+        /// <summary>
+        /// Shows the near-expiry warning when the days left are at most mIn_left_day, else hides it.
+        /// </summary>
+        public void CheckEndDate(String end_date, int left_day, int mIn_left_day)
+        {
+            m_end_date = end_date;
+            m_left_day = left_day;
+            if (m_left_day <= mIn_left_day)
+                ac();
+            else
+                ad();
+        }
 
         /// <summary>
         /// Subscribes quotes, then greeks, for orderData.Symbol; each request is logged before the
