@@ -38,9 +38,9 @@ namespace NewOrderBox
         /// </summary>
         public void SubSymbol()
         {
-            aa();
+            SubSymbolAndGreeks();
             if (!String.IsNullOrEmpty(symbol_underlying))
-                ab();
+                SubSymbolUnderlying();
         }
 
         /// <summary>
@@ -51,16 +51,16 @@ namespace NewOrderBox
             m_end_date = end_date;
             m_left_day = left_day;
             if (m_left_day <= mIn_left_day)
-                ac();
+                ShowEndDateMsg();
             else
-                ad();
+                HideEndDateMsg();
         }
 
         /// <summary>
         /// Subscribes quotes, then greeks, for orderData.Symbol; each request is logged before the
         /// call and its returned string after, so a failed subscription can be traced by symbol.
         /// </summary>
-        private void aa()
+        private void SubSymbolAndGreeks()
         {
             Func.SystemLogger(Define.LogStatus.系統事件, this, "SubSymbol:" + orderData.Symbol);
             Func.SystemLogger(Define.LogStatus.系統事件, this, "SubGreeks:" + orderData.Symbol);
@@ -73,7 +73,7 @@ namespace NewOrderBox
 
         }
 
-        private void ab()
+        private void SubSymbolUnderlying()
         {
             Func.SystemLogger(Define.LogStatus.系統事件, this, "SubSymbolUnderlying:" + symbol_underlying);
             String ret = TCoreAPI.Quote.SubSymbol(QuoteAPI, 1, symbol_underlying);
@@ -84,7 +84,7 @@ namespace NewOrderBox
         /// Shows the near-expiry warning; m_end_date and m_left_day must be set before this runs,
         /// since they are shown as they stand.
         /// </summary>
-        private void ac()
+        private void ShowEndDateMsg()
         {
             grid_msg.Visibility = Visibility.Visible;
             stackPanel_msg1.Visibility = Visibility.Visible;
@@ -104,7 +104,7 @@ namespace NewOrderBox
             Func.SystemLogger(Define.LogStatus.系統事件, this, "m_left_day <= mIn_left_day Symbol = " + orderData.Symbol + " EndDate = " + text_leftday.Text);
         }
 
-        private void ad()
+        private void HideEndDateMsg()
         {
             // grid_msg also hosts stackPanel_msg2, so the grid is hidden only when that second
             // message is already collapsed.
@@ -113,7 +113,7 @@ namespace NewOrderBox
             stackPanel_msg1.Visibility = Visibility.Collapsed;
         }
 
-        private void ae()
+        private void CloseEndDateMsg()
         {
             if (stackPanel_msg2.Visibility == Visibility.Collapsed)
                 grid_msg.Visibility = Visibility.Collapsed;
